@@ -51,6 +51,10 @@ public class HD_Scene : MonoBehaviour
     }
     public void next_Buttons()
     {
+        torvatro.Config.play_sound("click (1)", 1);
+        torvatro.Config.btn_bool("next", false);
+        LoadingScene.SceneNumber = 7;
+        SceneManager.LoadScene("LoadingScene");
     }
 
 
