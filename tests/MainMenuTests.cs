@@ -1,4 +1,3 @@
-using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -45,7 +44,7 @@ public class MainMenuTests : GameTest
     {
         Play(null, "wait 0.1", "key Escape");
         Color tint = Get("ExitPopBg").GetComponent<Image>().color;
-        Assert.Contains(tint, ((ExitPopUp)Get("Main_menu").GetComponent<ExitPopUp>()).arrayOfColors);
+        Assert.Contains(tint, Get("Main_menu").GetComponent<ExitPopUp>().arrayOfColors);
         Assert.True(Get("ExitPopBg").activeSelf);
         Assert.Null(GameObject.Find("play-button"));
         Assert.False(Get("rate----us").activeSelf || Get("more-games").activeSelf);
@@ -73,6 +72,6 @@ public class MainMenuTests : GameTest
         Play("", "key Escape");
 
         Assert.Equal(new Color(0, 0, 0, 0), Get("ExitPopBg").GetComponent<Image>().color);
-        Assert.Single(output.ToString().Split('\n').Where(l => l == "Exit Button Pressed"));
+        Assert.Single(output.ToString().Split('\n'), l => l == "Exit Button Pressed");
     }
 }
