@@ -93,13 +93,6 @@ namespace UnityEngine
 
         public Component AddComponent(Type type)
         {
-            foreach (RequireComponent required in type.GetCustomAttributes(typeof(RequireComponent), true))
-            {
-                if (!components.Any(required.type.IsInstanceOfType))
-                {
-                    AddComponent(required.type);
-                }
-            }
             Component component = (Component)Activator.CreateInstance(type);
             component.gameObject = this;
             components.Add(component);
@@ -199,11 +192,11 @@ namespace UnityEngine
         public WaitForSeconds(float seconds) => this.seconds = seconds;
     }
 
-    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
+    // The components that a script needs are added when it asks for them, so this only marks it.
     public class RequireComponent : Attribute
     {
-        internal readonly Type type;
-
-        public RequireComponent(Type type) => this.type = type;
+        public RequireComponent(Type type)
+        {
+        }
     }
 }
