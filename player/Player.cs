@@ -54,8 +54,18 @@ public static class Player
             return;
         }
         Console.WriteLine("> " + line);
-        GameObject target = w.Length > 1 ? Find(w[1]) : null;
-        if (target == null && w[0] != "key" && w[0] != "wait")
+        if (w[0] == "key")
+        {
+            Engine.Key(Enum.Parse<KeyCode>(w[1]));
+            return;
+        }
+        if (w[0] == "wait")
+        {
+            Engine.Run(Number(w[1]));
+            return;
+        }
+        GameObject target = Find(w[1]);
+        if (target == null)
         {
             return;
         }
@@ -69,12 +79,6 @@ public static class Player
                 }
                 object number = w.Length > 3 ? int.Parse(w[3]) : null;
                 Engine.Act(() => GameObject.Find(SceneManager.GetActiveScene().name).SendMessage(w[2], number));
-                break;
-            case "key":
-                Engine.Key(Enum.Parse<KeyCode>(w[1]));
-                break;
-            case "wait":
-                Engine.Run(Number(w[1]));
                 break;
             case "touch":
                 GameObject other = Find(w[2]);
