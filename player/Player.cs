@@ -82,6 +82,10 @@ public static class Player
                 break;
             case "touch":
                 GameObject other = Find(w[2]);
+                if (other == null)
+                {
+                    break;
+                }
                 if (w.Length > 3)
                 {
                     other.tag = w[3];

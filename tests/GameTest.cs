@@ -19,6 +19,10 @@ public abstract class GameTest
         Console.SetOut(output);
     }
 
+    /// <summary>
+    /// Starts the game at the scene (null: scene 0; "": goes on where it is) and plays the player's
+    /// lines.
+    /// </summary>
     protected static void Play(string scene, params string[] lines)
     {
         if (scene != "")
