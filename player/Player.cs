@@ -101,6 +101,9 @@ public static class Player
             case "text":
                 target.GetComponent<Text>().text = w[2];
                 break;
+            case "color":
+                target.GetComponent<SpriteRenderer>().color = new Color(Number(w[2]), Number(w[3]), Number(w[4]));
+                break;
             case "off":
                 Behaviour part = w[2] == "button" ? target.GetComponent<tk2dButton>()
                     : w[2] == "sprite" ? target.GetComponent<SpriteRenderer>()
