@@ -174,12 +174,13 @@ namespace UnityEngine.SceneManagement
 
         public static void LoadScene(string sceneName)
         {
-            if (Array.IndexOf(names, sceneName) < 0)
+            int index = Array.IndexOf(names, sceneName);
+            if (index < 0)
             {
                 Debug.Log("Scene '" + sceneName + "' is not in the build order");
                 return;
             }
-            Engine.pending = Array.IndexOf(names, sceneName);
+            Engine.pending = index;
         }
 
         public static void LoadSceneAsync(string sceneName, LoadSceneMode mode) => LoadScene(sceneName);
