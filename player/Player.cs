@@ -59,6 +59,11 @@ public static class Player
             Engine.Key(Enum.Parse<KeyCode>(w[1]));
             return;
         }
+        if (w[0] == "hold")
+        {
+            Engine.Hold(Enum.Parse<KeyCode>(w[1]), Number(w[2]));
+            return;
+        }
         if (w[0] == "wait")
         {
             Engine.Run(Number(w[1]));

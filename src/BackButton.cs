@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 
 /// <summary>
-/// Sends the player to the scene named in the inspector when Escape is held.
+/// Sends the player to the scene named in the inspector when Escape is pressed.
 /// </summary>
 public class BackButton : MonoBehaviour
 {
@@ -17,9 +17,7 @@ public class BackButton : MonoBehaviour
     void Update()
     {
 
-        // GetKey is true on every frame the key stays down, so a long press starts this async load
-        // on more than one frame.
-        if (Input.GetKey(KeyCode.Escape))
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
 
             SceneManager.LoadSceneAsync(goToScene, LoadSceneMode.Single);

@@ -14,6 +14,8 @@ namespace UnityEngine
     {
         /// <summary>Game time of one frame, in seconds.</summary>
         public const float Step = 0.02f;
+        /// <summary>Game time an asynchronous scene load takes, in seconds.</summary>
+        public const float AsyncLoad = 0.1f;
 
         public static readonly List<GameObject> objects = new List<GameObject>();
         /// <summary>Called as each scene loads, to give it what its scene file would hold.</summary>
@@ -21,6 +23,8 @@ namespace UnityEngine
         public static bool Quit;
 
         internal static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>();
+        internal static readonly HashSet<KeyCode> held = new HashSet<KeyCode>();
+        internal static readonly Queue<(int index, double at)> loads = new Queue<(int index, double at)>();
         internal static int pending = -1;
         internal static Scene scene;
 
@@ -48,6 +52,8 @@ namespace UnityEngine
             routines.Clear();
             invokes.Clear();
             keys.Clear();
+            held.Clear();
+            loads.Clear();
             pending = -1;
             frame = 0;
             Quit = false;
@@ -85,6 +91,15 @@ namespace UnityEngine
         {
             keys.Add(key);
             Frame(null);
+        }
+
+        /// <summary>The key goes down and is held for that span of game time.</summary>
+        public static void Hold(KeyCode key, float seconds)
+        {
+            held.Add(key);
+            Key(key);
+            Run(seconds - Step);
+            held.Remove(key);
         }
 
         /// <summary>One frame in which the player's action is handed to the scripts.</summary>
@@ -164,6 +179,10 @@ namespace UnityEngine
                 }
             }
             keys.Clear();
+            if (pending < 0 && loads.Count > 0 && time >= loads.Peek().at - 1e-9)
+            {
+                pending = loads.Dequeue().index;
+            }
             if (pending >= 0)
             {
                 LoadPending();

@@ -85,9 +85,9 @@ namespace UnityEngine
     {
         public static Vector3 mousePosition { get; internal set; }
 
-        public static bool GetKey(KeyCode key) => Engine.keys.Contains(key);
+        public static bool GetKey(KeyCode key) => Engine.keys.Contains(key) || Engine.held.Contains(key);
 
-        // A key of the host is down for one frame only, so it is down in the frame it goes down.
+        // A key is down in the frame it goes down; Engine.Hold keeps it held after that.
         public static bool GetKeyDown(KeyCode key) => Engine.keys.Contains(key);
     }
 
@@ -147,7 +147,7 @@ namespace UnityEngine.SceneManagement
         }
     }
 
-    /// <summary>Loads by the build order of src/build_scenes.txt; a load takes effect at the end of the frame.</summary>
+    /// <summary>Loads by the build order of src/build_scenes.txt; a load takes effect at the end of the frame, an async one Engine.AsyncLoad later.</summary>
     public static class SceneManager
     {
         internal static readonly string[] names = ReadBuildOrder();
@@ -174,15 +174,30 @@ namespace UnityEngine.SceneManagement
 
         public static void LoadScene(string sceneName)
         {
+            int index = IndexOf(sceneName);
+            if (index >= 0)
+            {
+                Engine.pending = index;
+            }
+        }
+
+        public static void LoadSceneAsync(string sceneName, LoadSceneMode mode)
+        {
+            int index = IndexOf(sceneName);
+            if (index >= 0)
+            {
+                Engine.loads.Enqueue((index, Engine.time + Engine.AsyncLoad));
+            }
+        }
+
+        static int IndexOf(string sceneName)
+        {
             int index = Array.IndexOf(names, sceneName);
             if (index < 0)
             {
                 Debug.Log("Scene '" + sceneName + "' is not in the build order");
-                return;
             }
-            Engine.pending = index;
+            return index;
         }
-
-        public static void LoadSceneAsync(string sceneName, LoadSceneMode mode) => LoadScene(sceneName);
     }
 }

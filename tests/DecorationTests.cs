@@ -114,11 +114,15 @@ public class DecorationTests : GameTest
         Assert.Equal(red, Get("rotator").GetComponent<SpriteRenderer>().color);
     }
 
-    [Fact]
-    public void EscapeLoadsTheSceneNamedInTheBackButton()
+    /// <summary>A held key loads the scene once, not once a frame.</summary>
+    [Theory]
+    [InlineData("key Escape")]
+    [InlineData("hold Escape 0.3")]
+    public void EscapeLoadsTheSceneNamedInTheBackButton(string escape)
     {
-        Play("jacket_decoration_Scene", "key Escape");
+        Play("jacket_decoration_Scene", escape, "wait 0.2");
 
         Assert.Equal("LF_SS_Scene", Loaded.name);
+        Assert.Single(output.ToString().Split('\n'), line => line.StartsWith("scene 1 LF_SS_Scene"));
     }
 }
