@@ -42,7 +42,7 @@ public class Jk_Scene : MonoBehaviour
             GameObject.Find("Dot_particle").GetComponent<ParticleSystem>().Play();
             yield return new WaitForSeconds(19);
             GameObject.Find("Dot_particle").GetComponent<ParticleSystem>().Stop();
-            Config.animation_bool("cutter", true);
+            Config.animation_bool("cutter", false);
             Config.play_sound("machinery running (1)", 0);
             Config.sprite_renderer_bool("hand", true);
             // Turns the button back on only after the first pass, so the second pass can be
@@ -60,6 +60,7 @@ public class Jk_Scene : MonoBehaviour
         {
             Config.play_sound("machinery running (1)", 1);
             GameObject.Find("cutter").GetComponent<Animator>().Play("cutter_clip2");
+            Config.animation_bool("cutter", true);
             GameObject.Find("Dot_particle").GetComponent<ParticleSystem>().Play();
             yield return new WaitForSeconds(13);
             GameObject.Find("Dot_particle").GetComponent<ParticleSystem>().Stop();
