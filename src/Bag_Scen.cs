@@ -28,8 +28,7 @@ public class Bag_Scen : MonoBehaviour
         Config.sprite_renderer_bool("hand", false);
         Config.play_sound("machinery running (1)", 1);
         GameObject.Find("on-buuton").GetComponent<tk2dButton>().enabled = false;
-        // A second MoveTo on the cutter is started in the same frame by the coroutine below, so
-        // this spring move may not get to play out.
+        // The coroutine below starts the path move on the cutter once this spring move has ended.
         iTween.MoveTo(GameObject.Find("cutter"), iTween.Hash("position", new Vector3(-0.5523037f, 1.038546f, 0), "Time", 1, "easetype", iTween.EaseType.spring, "islocal", true));
         StartCoroutine(Bag_machine_Button_p());
 
@@ -37,6 +36,7 @@ public class Bag_Scen : MonoBehaviour
     }
     IEnumerator Bag_machine_Button_p()
     {
+        yield return new WaitForSeconds(1);
 
         // The path move lasts 20 seconds, and the wait below is 21 so the cutter has finished the
         // path before the sound and particles stop.

@@ -42,6 +42,7 @@ public class Bag_cutting_Scen : MonoBehaviour
     }
     IEnumerator Bag_machine_Button_p()
     {
+        yield return new WaitForSeconds(1);
 
         iTween.MoveTo(GameObject.Find("cutter"), iTween.Hash("path", iTweenPath.GetPath("bag_paths"), "time", 20f, "easetype", iTween.EaseType.linear));
 

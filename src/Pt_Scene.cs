@@ -21,14 +21,14 @@ public class Pt_Scene : MonoBehaviour
 	{
 		torvatro.Config.sprite_renderer_bool ("hand", false);
 		GameObject.Find ("on-buuton").GetComponent<tk2dButton> ().enabled = false;
-		// The 1 s spring move runs first; the path move the coroutine starts right away replaces
-		// it on the same object.
+		// The 1 s spring move runs first; the coroutine starts the path move once it has ended.
 		iTween.MoveTo (GameObject.Find ("cutter"), iTween.Hash ("position", new Vector3 (-1.891f, 2.147f, 0), "Time", 1, "easetype", iTween.EaseType.spring, "islocal", true));
 		StartCoroutine (Pent_Button_machin_p ());
 	}
 	IEnumerator Pent_Button_machin_p ()
 	{
 		torvatro.Config.play_sound ("machinery running (1)", 1);
+		yield return new WaitForSeconds (1f);
 		// The path named "renrevel_path" must exist in the scene, and the 20 s path time matches
 		// the 1 s + 19 s of waits before the sound and particles stop.
 		iTween.MoveTo (GameObject.Find ("cutter").gameObject, iTween.Hash ("path", iTweenPath.GetPath ("renrevel_path"), "time", 20f, "easetype", iTween.EaseType.linear));

@@ -34,6 +34,7 @@ public class Sh_Scene : MonoBehaviour {
 		StartCoroutine (Machine_on_button_p ());
 	}
 	IEnumerator Machine_on_button_p(){
+		yield return new WaitForSeconds (0.5f);
 		// The path move lasts 20 s; the waits below total 1 + 19 = 20 s so the dots stop exactly
 		// when the cutter arrives.
 		iTween.MoveTo (GameObject.Find ("cutter").gameObject, iTween.Hash ("path", iTweenPath.GetPath ("shoes_path"), "time", 20.0f, "easetype", iTween.EaseType.linear));

@@ -31,9 +31,9 @@ public class MachineTests : GameTest
     }
 
     [Theory]
-    [InlineData("Sh_Scene", "on-buuton", "Machine_on_button", "21.5", 20)]
-    [InlineData("Pt_Scene", "on-buuton", "Pent_Button_machin", "21.5", 13)]
-    [InlineData("Bag_Scen", "on-buuton", "Bag_machine_Button", "22.5", 3)]
+    [InlineData("Sh_Scene", "on-buuton", "Machine_on_button", "22", 20)]
+    [InlineData("Pt_Scene", "on-buuton", "Pent_Button_machin", "22.5", 13)]
+    [InlineData("Bag_Scen", "on-buuton", "Bag_machine_Button", "23.5", 3)]
     [InlineData("Jk_Scene", "on-buuton", "jacket_dot_machine_Button", "19.5 13.5", 24)]
     [InlineData("hat_dot_Scen", "on-buuton", "Bag_machine_Button", "10.5", 7)]
     [InlineData("Sr_Scene", "on-button", "machine_on", "14.5", 17)]
@@ -45,7 +45,7 @@ public class MachineTests : GameTest
     [Theory]
     [InlineData("Sh_Cut_Scene", "on-buuton", "Machine_on_button", "22.5", 21)]
     [InlineData("pent_cutting_scene", "on-button", "Pent_Button_machin", "12.5", 14)]
-    [InlineData("Bag_cutting_Scen", "on-buuton", "Bag_machine_Button", "22.5", 6)]
+    [InlineData("Bag_cutting_Scen", "on-buuton", "Bag_machine_Button", "23.5", 6)]
     [InlineData("Jk_cutting_Scene", "on-buuton", "jacket_dot_machine_Button", "18.5 13.5", 27)]
     [InlineData("hat_cutting_Scen", "on-buuton", "Bag_machine_Button", "12 8", 10)]
     [InlineData("sr_cutting_scene", "on-button", "on_machine", "14.5", 19)]
