@@ -50,7 +50,7 @@ public class jacket_decoration_Scene : MonoBehaviour {
       // position was last set.
       if (num == 0)
       {
-            Config._set_position("texture", (float)0.24,(float)0.09);
+            Config._set_position("texture", 0.24f, 0.09f);
       }
       if (num == 2)
       {

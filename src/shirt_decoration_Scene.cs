@@ -49,23 +49,23 @@ public class shirt_decoration_Scene : MonoBehaviour {
         // Every pattern keeps x at -0.65; only pattern 3 sits noticeably higher at y 0.83.
         if (num == 0)
         {
-            Config._set_position("texture", (float)-0.65, 0.39f);
+            Config._set_position("texture", -0.65f, 0.39f);
         }
         if (num == 1)
         {
-            Config._set_position("texture",(float) -0.65, 0.39f);
+            Config._set_position("texture", -0.65f, 0.39f);
         }
         if (num == 2)
         {
-            Config._set_position("texture", (float) -0.65, 0.39f);
+            Config._set_position("texture", -0.65f, 0.39f);
         }
         if (num == 3)
         {
-            Config._set_position("texture", (float) -0.65, 0.83f);
+            Config._set_position("texture", -0.65f, 0.83f);
         }
         if (num == 4)
         {
-            Config._set_position("texture", (float)-0.65, 0.40f);
+            Config._set_position("texture", -0.65f, 0.40f);
         }
     }
     /// <summary>
