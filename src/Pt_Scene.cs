@@ -31,7 +31,7 @@ public class Pt_Scene : MonoBehaviour
 		yield return new WaitForSeconds (1f);
 		// The path named "renrevel_path" must exist in the scene, and the 20 s path time matches
 		// the 1 s + 19 s of waits before the sound and particles stop.
-		iTween.MoveTo (GameObject.Find ("cutter").gameObject, iTween.Hash ("path", iTweenPath.GetPath ("renrevel_path"), "time", 20f, "easetype", iTween.EaseType.linear));
+		iTween.MoveTo (GameObject.Find ("cutter"), iTween.Hash ("path", iTweenPath.GetPath ("renrevel_path"), "time", 20f, "easetype", iTween.EaseType.linear));
 		yield return new WaitForSeconds (1f);
 		GameObject.Find ("Dot_particle").GetComponent<ParticleSystem> ().Play ();
 		yield return new WaitForSeconds (19f);

@@ -38,7 +38,7 @@ public class Sh_Cut_Scene : MonoBehaviour
 		GameObject.Find ("Dot_particle").GetComponent<ParticleSystem> ().Play ();
 		// An 18 s path against waits of 1+9+4+3+1 = 18 s after this call, so the particles stop
 		// just as the path ends.
-		iTween.MoveTo (GameObject.Find ("cutter").gameObject, iTween.Hash ("path", iTweenPath.GetPath ("shoes_path"), "time", 18f, "easetype", iTween.EaseType.linear));
+		iTween.MoveTo (GameObject.Find ("cutter"), iTween.Hash ("path", iTweenPath.GetPath ("shoes_path"), "time", 18f, "easetype", iTween.EaseType.linear));
 		yield return new WaitForSeconds (1f);
 		// The "Gud" bursts play at 1, 10, 14 and 17 s into the path, presumably matched to points
 		// along the cut.
@@ -71,8 +71,8 @@ public class Sh_Cut_Scene : MonoBehaviour
 
 		// shoes_Dot and Macine_ are inspector references; if they are unassigned this throws and
 		// "next" never appears.
-		shoes_Dot.gameObject.SetActive (false);
-		Macine_.gameObject.SetActive (false);
+		shoes_Dot.SetActive (false);
+		Macine_.SetActive (false);
 
 		yield return new WaitForSeconds (3f);
 		iTween.MoveTo (GameObject.Find ("next"), iTween.Hash ("position", new Vector3 (3.74f, 1.25f, 0), "Time", 0.5, "easetype", iTween.EaseType.spring, "islocal", true));

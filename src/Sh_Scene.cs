@@ -37,7 +37,7 @@ public class Sh_Scene : MonoBehaviour {
 		yield return new WaitForSeconds (0.5f);
 		// The path move lasts 20 s; the waits below total 1 + 19 = 20 s so the dots stop exactly
 		// when the cutter arrives.
-		iTween.MoveTo (GameObject.Find ("cutter").gameObject, iTween.Hash ("path", iTweenPath.GetPath ("shoes_path"), "time", 20.0f, "easetype", iTween.EaseType.linear));
+		iTween.MoveTo (GameObject.Find ("cutter"), iTween.Hash ("path", iTweenPath.GetPath ("shoes_path"), "time", 20.0f, "easetype", iTween.EaseType.linear));
 		yield return new WaitForSeconds (1f);
 		GameObject.Find ("Dot_particle").GetComponent<ParticleSystem> ().Play ();
 		yield return new WaitForSeconds (19.0f);
