@@ -168,7 +168,7 @@ public class LF_Scene1 : MonoBehaviour
 		torvatro.Config.play_sound ("clock tick tick (1)", 1);
 		// int.Parse throws if the label text is not a plain integer, and the coroutine then stops
 		// before the button is re-enabled.
-		int number = int.Parse (GameObject.Find ("Text").GetComponent<Text> ().text.ToString ());
+		int number = int.Parse (GameObject.Find ("Text").GetComponent<Text> ().text);
 		for (int i = 0; i < 98; i++) {
 			number++;
 			yield return new WaitForSeconds (0.009f);
